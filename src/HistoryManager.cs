@@ -72,7 +72,7 @@ namespace WIVU
                     foreach (string file in loademFiles)
                     {
                         // Obtém o nome do arquivo
-                        string nameFile = file.Substring(file.LastIndexOf("\\") + 1);
+                        string nameFile = Path.GetFileName(file);
 
                         // A name listed twice in the index adds the same record twice.
                         foreach (string realFile in realFiles)

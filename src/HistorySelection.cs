@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -177,12 +178,12 @@ namespace WIVU
                 // File labels stand 30 apart below the files title at 90, so the third file sits
                 // at 200.
                 int position = 140;
-                // The full path goes into the label and its tooltip, while only the part after the
-                // last backslash is displayed.
+                // The full path goes into the label and its tooltip, while only the file name is
+                // displayed.
                 foreach (string file in historyFilesInHistory)
                 {
                     // Obtém o nome do arquivo
-                    string nameFile = file.Substring(file.LastIndexOf("\\") + 1);
+                    string nameFile = Path.GetFileName(file);
 
                     // Cria os arquivos em uma label
                     labelList.Add(Util.CreateLabel(

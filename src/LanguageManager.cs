@@ -24,7 +24,7 @@ namespace WIVU
             {
                 // The settings text is split on '\n', and the language is taken from its last
                 // line.
-                string[] settings = CipherManager.Decrypt(File.ReadAllText(appDataPath + "ymJiYKU43H.brk"), "SETTINGS_KEY_PLACEHOLDER").Split('\n');
+                string[] settings = CipherManager.Decrypt(File.ReadAllText(appDataPath + "ymJiYKU43H.brk"), "SETTINGS_CIPHER_KEY_PLACEHOLDER").Split('\n');
                 // Split always returns at least one piece, so Length - 1 is never negative, even
                 // for an empty file.
                 string settingsLanguage = settings[settings.Length - 1];

@@ -45,7 +45,7 @@ namespace WIVU
                 // refusal.
                 if (MaterialMessageBox.ShowWithCancel("None of the authors, contributors, administrators, or anyone else connected with WIVU, in any way whatsoever, can be responsible for your use of the functionalities that WIVU provides.", "USE AT YOUR OWN RISK") != System.Windows.MessageBoxResult.OK)
                 {
-                    Application.Exit();
+                    System.Environment.Exit(0);
                 }
                 else
                 {
@@ -97,7 +97,7 @@ namespace WIVU
                 "        Governing Law\r\n" +
                 "        This EULA agreement, and any dispute arising out of or in connection with this EULA agreement, shall be governed by and construed in accordance with the laws of pt.", "EULA") != System.Windows.MessageBoxResult.OK)
                 {
-                    Application.Exit();
+                    System.Environment.Exit(0);
                 }
                 else
                 {

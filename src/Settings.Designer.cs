@@ -560,7 +560,7 @@ namespace WIVU
         {
             if (System.IO.File.Exists(appDataPath + "ymJiYKU43H.brk"))
             {
-                var lines = CipherManager.Decrypt(System.IO.File.ReadAllText(appDataPath + "ymJiYKU43H.brk"), "SETTINGS_CIPHER_KEY").Split(new string[] { "\n" }, StringSplitOptions.None);
+                var lines = CipherManager.Decrypt(System.IO.File.ReadAllText(appDataPath + "ymJiYKU43H.brk"), "SETTINGS_CIPHER_KEY_PLACEHOLDER").Split(new string[] { "\n" }, StringSplitOptions.None);
                 if (lines.Length >= 8)
                 {
                     if (lines[0] == "True")
@@ -668,7 +668,7 @@ namespace WIVU
                 + checkBoxSummary.Checked.ToString() + '\n' + mask + '\n';
             settingsString += String.Join("~", ignoredExtensions.Where(s => !String.IsNullOrEmpty(s)));
             settingsString += '\n' + language;
-            System.IO.File.WriteAllText(appDataPath + "ymJiYKU43H.brk", CipherManager.Encrypt(settingsString, "SETTINGS_CIPHER_KEY"));
+            System.IO.File.WriteAllText(appDataPath + "ymJiYKU43H.brk", CipherManager.Encrypt(settingsString, "SETTINGS_CIPHER_KEY_PLACEHOLDER"));
             hasChanges = false;
             Application.Restart();
         }

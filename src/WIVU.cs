@@ -30,7 +30,7 @@ namespace WIVU
         private string versionIdentifier = "V";
         private string selectedCommitMessage = "";
         private string selectedCommitHash = "";
-        private bool selectedGitRepo;
+        private bool selectedGitRepo = true;
         private bool isUpdating;
         private bool isUpdatingFiles;
         private bool mouseDown;
@@ -111,6 +111,7 @@ namespace WIVU
             labelCurrentScan.Text = "";
             labelPerc.Text = "0%";
             updatedFilesCount = 0;
+            upgradedFiles.Clear();
             shouldUpdateTimer = true;
             UpdateTimer();
             List<string> cmtFiles = new List<string>();
@@ -126,8 +127,9 @@ namespace WIVU
 
                 if (cmtFiles != null && cmtFiles.Count() != 0)
                 {
-                    // selectedPath ends in "\.git". Removing ".git" gives the working tree with a
-                    // trailing backslash. Any other ".git" inside the path would be removed too.
+                    // selectedPath ends in the .git folder. Removing ".git" gives the working tree
+                    // with a trailing separator. Any other ".git" inside the path would be removed
+                    // too.
                     string[] files = Directory.GetFiles(selectedPath.Replace(".git", ""), "*.*", SearchOption.AllDirectories);
                     int fileCount = 0;
 
@@ -176,7 +178,7 @@ namespace WIVU
                                     bool ignoreFile = false;
                                     // The match is a substring test on the full path, not a real
                                     // extension check. With no IgnoredExtensions list at all,
-                                    // every file is ignored and nothing is rewritten.
+                                    // nothing is ignored.
                                     if (settings.IgnoredExtensions != null)
                                     {
                                         for (int idx = 0; idx < settings.IgnoredExtensions.Length; idx++)
@@ -186,10 +188,6 @@ namespace WIVU
                                                 ignoreFile = true;
                                             }
                                         }
-                                    }
-                                    else
-                                    {
-                                        ignoreFile = true;
                                     }
 
                                     if (!ignoreFile)
@@ -339,7 +337,7 @@ namespace WIVU
                     {
                         Cursor = Cursors.WaitCursor;
                         // History is written even when nothing changed. upgradedFiles is static
-                        // and is never cleared here, so it builds up across runs.
+                        // and is emptied at the start of each run.
                         HistoryManager.WriteHistory(upgradedFiles, selectedCommitMessage, selectedCommitHash);
                         Cursor = Cursors.Default;
                         panelProgress.Size = new Size(panelBar.Width, panelProgress.Height);
@@ -360,6 +358,10 @@ namespace WIVU
                             {
                                 MaterialMessageBox.ShowError(languageManager.words[9]);
                             }));
+                        }
+                        else
+                        {
+                            shouldShowMessage = true;
                         }
                     }
                     else
@@ -385,7 +387,7 @@ namespace WIVU
                     {
                         Cursor = Cursors.WaitCursor;
 
-                        if (!settings.SkipFileSelection)
+                        if (!settings.SkipSummary)
                         {
                             Summary summary = new Summary();
                             summary.AddFiles(upgradedFiles, selectedPath);
@@ -580,7 +582,7 @@ namespace WIVU
                 // ends pointing at the .git folder, and callers strip it again.
                 if (!selectedPath.Contains(".git"))
                 {
-                    selectedPath += "\\.git";
+                    selectedPath = Path.Combine(selectedPath, ".git");
                     if (!Directory.Exists(selectedPath))
                     {
                         MaterialMessageBox.ShowError(languageManager.words[11]);
@@ -790,7 +792,7 @@ namespace WIVU
         {
             if (!File.Exists(appDataPath + "R5lArOD8mw.brk"))
             {
-                Process.Start("https://vendor.example/WIVU/docs/");
+                Process.Start("explorer.exe", "https://vendor.example/WIVU/docs/");
                 File.WriteAllText(appDataPath + "R5lArOD8mw.brk", CipherManager.Encrypt("OK", "TUTORIAL_CIPHER_KEY_PLACEHOLDER"));
             }
         }
@@ -955,12 +957,12 @@ namespace WIVU
 
         private void linkLabelSupport_MouseUp(object sender, MouseEventArgs e)
         {
-            Process.Start("https://www.buymeacoffee.com/exampledev");
+            Process.Start("explorer.exe", "https://www.buymeacoffee.com/exampledev");
         }
 
         private void linkLabelBy_MouseUp(object sender, MouseEventArgs e)
         {
-            Process.Start("https://vendor.example");
+            Process.Start("explorer.exe", "https://vendor.example");
         }
 
         private void closeIcon_MouseUp(object sender, MouseEventArgs e)
@@ -1058,7 +1060,7 @@ namespace WIVU
 
         private void pictureBoxLogo_MouseUp(object sender, MouseEventArgs e)
         {
-            Process.Start("https://vendor.example");
+            Process.Start("explorer.exe", "https://vendor.example");
         }
 
         private void buttonHistory_MouseUp(object sender, MouseEventArgs e)
@@ -1071,7 +1073,7 @@ namespace WIVU
 
         private void buttonHelp_MouseUp(object sender, MouseEventArgs e)
         {
-            Process.Start("https://vendor.example/WIVU/docs/");
+            Process.Start("explorer.exe", "https://vendor.example/WIVU/docs/");
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
