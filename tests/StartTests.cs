@@ -1,0 +1,61 @@
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Threading;
+using Xunit;
+
+namespace WIVU.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void NoticesOpenTheMainWindowThatKeepsItsPlaceAndOpensTheDocsOnce()
+        {
+            string home = App.NewHome();
+            string position;
+            using (App app = new App(home))
+            {
+                app.Key("^USE AT YOUR OWN RISK$", "Return");
+                app.Key("^EULA$", "Return");
+                app.Key("^Thanks!$", "Return");
+                string window = app.WaitWindow("^WIVU$");
+                app.WaitWindow("^  Start$");
+                app.WaitWindow("^Support WIVU at:$");
+                foreach (string step in new[] { "mousemove --window " + window + " 600 20 mousedown 1", "mousemove_relative -- -40 -20", "mousemove_relative -- -60 -30", "mouseup 1" })
+                {
+                    App.XDoTool(step);
+                    Thread.Sleep(300);
+                }
+                position = App.XDoTool("getwindowgeometry " + window).Replace(window, "");
+                Assert.DoesNotContain("Position: 40,152", position);
+                App.XDoTool("mousemove --window " + window + " 1180 20 click 1");
+                Assert.True(app.WaitExit());
+                Assert.Single(Regex.Matches(app.Stderr, "explorer.exe https://vendor.example/WIVU/docs/"));
+            }
+            using (App app = new App(home))
+            {
+                string window = app.WaitWindow("^WIVU$");
+                Assert.Equal(position, App.XDoTool("getwindowgeometry " + window).Replace(window, ""));
+                Assert.DoesNotContain("docs", app.Stderr);
+                app.Click("^  Exit$");
+                Assert.True(app.WaitExit());
+            }
+        }
+
+        [Fact]
+        public void CancelOnANoticeEndsTheProgram()
+        {
+            using (App app = new App())
+            {
+                app.Key("^USE AT YOUR OWN RISK$", "Escape");
+                Assert.True(app.WaitExit());
+            }
+            using (App app = new App())
+            {
+                app.Key("^USE AT YOUR OWN RISK$", "Return");
+                app.Key("^EULA$", "Escape");
+                Assert.True(app.WaitExit());
+                Assert.False(File.Exists(Path.Combine(app.Home, "WIVU", "7JujRVDzYC.brk")));
+            }
+        }
+    }
+}
