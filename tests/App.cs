@@ -75,6 +75,11 @@ namespace WIVU.Tests
             return app;
         }
 
+        public static void SaveSettings(string appData, string settings)
+        {
+            File.WriteAllText(Path.Combine(appData, "ymJiYKU43H.brk"), CipherManager.Encrypt(settings, "SETTINGS_CIPHER_KEY_PLACEHOLDER"));
+        }
+
         public static string NewHome()
         {
             string home = Path.Combine(Path.GetTempPath(), "wivu-" + Guid.NewGuid().ToString("N"));
@@ -103,9 +108,14 @@ namespace WIVU.Tests
             return null;
         }
 
+        /// <summary>
+        /// Clicks the middle of the named window's left part, where its text stands.
+        /// </summary>
         public void Click(string name)
         {
-            XDoTool("mousemove --window " + WaitWindow(name) + " 4 4 click 1");
+            string window = WaitWindow(name);
+            string[] size = XDoTool("getwindowgeometry " + window).Split(new[] { "Geometry: " }, StringSplitOptions.None)[1].Trim().Split('x');
+            XDoTool("mousemove --window " + window + " " + Math.Min(10, int.Parse(size[0]) / 2) + " " + int.Parse(size[1]) / 2 + " click 1");
             Thread.Sleep(300);
         }
 

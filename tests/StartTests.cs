@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
 using Xunit;
@@ -37,6 +38,19 @@ namespace WIVU.Tests
                 Assert.Equal(position, App.XDoTool("getwindowgeometry " + window).Replace(window, ""));
                 Assert.DoesNotContain("docs", app.Stderr);
                 app.Click("^  Exit$");
+                Assert.True(app.WaitExit());
+            }
+        }
+
+        [Fact]
+        public void TheTrayMenusExitEndsTheProgram()
+        {
+            using (App app = App.Accepted())
+            {
+                string tray = App.XDoTool("search --class trayer").Split('\n').First(w => App.XDoTool("getwindowgeometry " + w).Contains("100x32"));
+                App.XDoTool("mousemove --window " + tray + " 88 16 click 3");
+                Thread.Sleep(1000);
+                App.XDoTool("key Down Return");
                 Assert.True(app.WaitExit());
             }
         }

@@ -6,18 +6,13 @@ namespace WIVU.Tests
 {
     public class UpdateImportsTests
     {
-        private const string Select = "^Select the project's git repository";
+        public const string Select = "^Select the project's git repository";
 
-        private static string GitLog(string repository)
+        public static string GitLog(string repository)
         {
             for (int i = 0; i < 50 && !App.Run("git", "log", repository).Contains("Auto commit"); i++)
                 Thread.Sleep(200);
             return App.Run("git", "log", repository);
-        }
-
-        private static void SaveSettings(string appData, string settings)
-        {
-            File.WriteAllText(Path.Combine(appData, "ymJiYKU43H.brk"), CipherManager.Encrypt(settings, "SETTINGS_CIPHER_KEY_PLACEHOLDER"));
         }
 
         [Fact]
@@ -46,7 +41,7 @@ namespace WIVU.Tests
         public void SkipSettingsTakeTheNewestCommitWithoutFormsOrSummary()
         {
             string repository = App.MakeRepository();
-            using (App app = App.Accepted(appData => SaveSettings(appData, "False\nFalse\nTrue\nTrue\nTrue\nV\n\nEnglish")))
+            using (App app = App.Accepted(appData => App.SaveSettings(appData, "False\nFalse\nTrue\nTrue\nTrue\nV\n\nEnglish")))
             {
                 app.Click("^  Start$");
                 app.Type(Select, repository + "/.git");
@@ -62,7 +57,7 @@ namespace WIVU.Tests
         {
             string repository = App.MakeRepository("<link href=\"css/site.css?VER=4\">\n<link href=\"css/site.css?V=4\">\n<script src=\"js/app.js?ver=7\"></script>\n");
             File.WriteAllText(Path.Combine(repository, "notes.log"), "<link href=\"css/site.css?VER=4\">");
-            using (App app = App.Accepted(appData => SaveSettings(appData, "False\nFalse\nTrue\nTrue\nTrue\nver\n.log\nEnglish")))
+            using (App app = App.Accepted(appData => App.SaveSettings(appData, "False\nFalse\nTrue\nTrue\nTrue\nver\n.log\nEnglish")))
             {
                 app.Click("^  Start$");
                 app.Type(Select, repository);
