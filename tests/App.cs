@@ -92,7 +92,6 @@ namespace WIVU.Tests
         public string WaitWindow(string name, int seconds = 30)
         {
             string window = Find(name, seconds);
-            if (window == null) Run("import", "-window root /tmp/fail.png", null);
             Assert.True(window != null, "no window named " + name + "\n" + Stderr);
             return window;
         }

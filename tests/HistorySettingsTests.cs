@@ -9,11 +9,11 @@ namespace WIVU.Tests
     {
         private const string Skips = "False\nFalse\nTrue\nTrue\nTrue\nV\n\nEnglish";
 
-        private static void ChooseNextDate(App app)
+        private static void ChooseDate(App app, string key)
         {
             App.XDoTool("mousemove --window " + app.WaitWindow("^Select the history date:$") + " 300 40 click 1");
             Thread.Sleep(500);
-            App.XDoTool("key Down Return");
+            App.XDoTool("key " + key + " Return");
             app.WaitWindow("^Commit:$");
         }
 
@@ -46,13 +46,17 @@ namespace WIVU.Tests
                 app.WaitWindow("scanned files. No files were updated.$");
 
                 app.Click("^  History$");
-                ChooseNextDate(app);
+                ChooseDate(app, "Down");
+                string other = "Down";
                 if (app.Find("^index.html$", 1) == null)
-                    ChooseNextDate(app);
+                {
+                    ChooseDate(app, "Down");
+                    other = "Up";
+                }
                 app.Click("^Change css and js \\( [0-9a-f]{40} \\)$");
                 Assert.Matches("^[0-9a-f]{40}$", ClipboardText());
                 app.Click("^index.html$");
-                ChooseNextDate(app);
+                ChooseDate(app, other);
                 app.WaitWindow("^Auto commit by WIVU for imports version update \\( [0-9a-f]{40} \\)$");
                 app.WaitWindow("^No files were updated.$");
                 Assert.Contains("explorer.exe /select," + repository + "/index.html", app.Stderr);

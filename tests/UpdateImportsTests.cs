@@ -57,11 +57,12 @@ namespace WIVU.Tests
         {
             string repository = App.MakeRepository("<link href=\"css/site.css?VER=4\">\n<link href=\"css/site.css?V=4\">\n<script src=\"js/app.js?ver=7\"></script>\n");
             File.WriteAllText(Path.Combine(repository, "notes.log"), "<link href=\"css/site.css?VER=4\">");
-            using (App app = App.Accepted(appData => App.SaveSettings(appData, "False\nFalse\nTrue\nTrue\nTrue\nver\n.log\nEnglish")))
+            using (App app = App.Accepted(appData => App.SaveSettings(appData, "False\nFalse\nTrue\nTrue\nFalse\nver\n.log\nEnglish")))
             {
                 app.Click("^  Start$");
                 app.Type(Select, repository);
                 app.Key("^Should WIVU commit\\?$", "Escape");
+                app.WaitWindow("^Upgraded files summary:$");
             }
             Assert.Equal("<link href=\"css/site.css?VER=5\">\n<link href=\"css/site.css?V=4\">\n<script src=\"js/app.js?ver=8\"></script>\n", File.ReadAllText(Path.Combine(repository, "index.html")));
             Assert.Equal("<link href=\"css/site.css?VER=4\">", File.ReadAllText(Path.Combine(repository, "notes.log")));
