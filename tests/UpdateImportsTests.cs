@@ -29,6 +29,7 @@ namespace WIVU.Tests
                 app.Click("^Continue$");
                 app.WaitWindow("^3 / 3 scanned files. 2 updated files.$");
                 app.WaitWindow("^100%$");
+                app.WaitWindow("^WIVU finished updating imports version. 2 updated files.$");
                 app.Key("^Should WIVU commit\\?$", "Return");
                 app.WaitWindow("^Upgraded files summary:$");
                 app.WaitWindow("^index.html$");
@@ -45,6 +46,8 @@ namespace WIVU.Tests
             {
                 app.Click("^  Start$");
                 app.Type(Select, repository + "/.git");
+                app.WaitWindow("^Should WIVU commit\\?$");
+                Assert.Null(app.Find("^WIVU finished updating", 1));
                 app.Key("^Should WIVU commit\\?$", "Escape");
                 Assert.Null(app.Find("^Upgraded files summary:$", 2));
             }

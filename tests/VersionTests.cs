@@ -33,6 +33,10 @@ namespace WIVU.Tests
                     app.WaitWindow("^All available updates are installed.$");
                     app.Key("^Update$", "Return");
 
+                    File.WriteAllText(Path.Combine(updates, "version.txt"), "2.4.0\n");
+                    using (App off = App.Accepted(appData => App.SaveSettings(appData, "True\nFalse\nFalse\nFalse\nFalse\nV\n\nEnglish")))
+                        Assert.Null(off.Find("^A new version is available", 3));
+
                     server.Kill();
                     server.WaitForExit();
                     app.Click("^Check for WIVU Updates$");
