@@ -6,14 +6,14 @@ namespace WIVU
 {
     public class FolderBrowserDialogEx : Form
     {
-        private TextBox editBox = new TextBox { Name = "editBox", Dock = DockStyle.Top };
+        private TextBox editBox = new TextBox { Dock = DockStyle.Top };
 
         public FolderBrowserDialogEx()
         {
             ClientSize = new System.Drawing.Size(500, 70);
             FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, FlowDirection = FlowDirection.RightToLeft };
-            Button ok = new Button { Name = "buttonOK", Text = "OK", DialogResult = DialogResult.OK };
-            Button cancel = new Button { Name = "buttonCancel", Text = "Cancel", DialogResult = DialogResult.Cancel };
+            Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
+            Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
             buttons.Controls.AddRange(new Control[] { ok, cancel });
             AcceptButton = ok;
             CancelButton = cancel;

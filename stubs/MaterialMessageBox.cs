@@ -8,7 +8,6 @@ namespace System.Windows
 {
     public enum MessageBoxResult
     {
-        None = 0,
         OK = 1,
         Cancel = 2
     }
@@ -43,14 +42,13 @@ namespace BespokeFusion
             using (Form box = new Form())
             {
                 box.Text = title;
-                box.Name = "MaterialMessageBox";
                 box.ClientSize = new Size(560, 300);
                 box.StartPosition = FormStartPosition.CenterScreen;
                 box.TopMost = true;
 
                 TextBox text = new TextBox
                 {
-                    Name = "textMessage",
+                   
                     Multiline = true,
                     ReadOnly = true,
                     ScrollBars = ScrollBars.Vertical,
@@ -58,12 +56,12 @@ namespace BespokeFusion
                     Text = message.Replace("\r\n", "\n").Replace("\n", "\r\n")
                 };
                 FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, FlowDirection = FlowDirection.RightToLeft };
-                Button ok = new Button { Name = "buttonOK", Text = "OK", DialogResult = DialogResult.OK };
+                Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
                 buttons.Controls.Add(ok);
                 box.AcceptButton = ok;
                 if (withCancel)
                 {
-                    Button cancel = new Button { Name = "buttonCancel", Text = "Cancel", DialogResult = DialogResult.Cancel };
+                    Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
                     buttons.Controls.Add(cancel);
                     box.CancelButton = cancel;
                 }
