@@ -48,7 +48,6 @@ namespace BespokeFusion
 
                 TextBox text = new TextBox
                 {
-                   
                     Multiline = true,
                     ReadOnly = true,
                     ScrollBars = ScrollBars.Vertical,
