@@ -614,7 +614,6 @@ namespace WIVU
                         }
                         maskedTextBox1.Mask += "=";
                         maskedTextBox1.Text = lines[5];
-                        maskCharactersCount = 1;
                     }
                     if (lines[6] != "" && lines[6] != null && lines[6] != "True" && lines[6] != "False" && lines[6] != "English" && lines[6] != "Portuguese")
                     {

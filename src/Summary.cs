@@ -23,7 +23,7 @@ namespace WIVU
         // Mostra cada arquivo atualizado pelo seu caminho dentro do repositório
         public void AddFiles(List<string> files, string selectedPath)
         {
-            string workingTree = selectedPath.Replace(".git", "");
+            string workingTree = selectedPath.Substring(0, selectedPath.LastIndexOf(".git"));
             int position = 0;
             foreach (string file in files)
             {

@@ -127,18 +127,18 @@ namespace WIVU
 
                 if (cmtFiles != null && cmtFiles.Count() != 0)
                 {
-                    // selectedPath ends in the .git folder. Removing ".git" gives the working tree
-                    // with a trailing separator. Any other ".git" inside the path would be removed
-                    // too.
-                    string[] files = Directory.GetFiles(selectedPath.Replace(".git", ""), "*.*", SearchOption.AllDirectories);
+                    // selectedPath ends in the .git folder. The path before it is the working tree
+                    // with a trailing separator.
+                    string workingTree = selectedPath.Substring(0, selectedPath.LastIndexOf(".git"));
+                    string[] files = Directory.GetFiles(workingTree, "*.*", SearchOption.AllDirectories);
                     int fileCount = 0;
 
-                    // Any path containing ".git" is skipped, both here and in the scan below. This
-                    // keeps the repository metadata, and any other name holding that substring,
-                    // out of the count and out of the rewrite.
+                    // Any path inside the working tree containing ".git" is skipped, both here and
+                    // in the scan below. This keeps the repository metadata, and any other name
+                    // holding that substring, out of the count and out of the rewrite.
                     for (int idx = 0; idx < files.Count(); idx++)
                     {
-                        if (!files[idx].Contains(".git"))
+                        if (!files[idx].Substring(workingTree.Length).Contains(".git"))
                         {
                             fileCount++;
                         }
@@ -167,13 +167,13 @@ namespace WIVU
 
                         // Commit entries that no longer exist on disk, such as deleted files, are
                         // skipped entirely. They add nothing to the progress bar.
-                        if (File.Exists(selectedPath.Replace(".git", "") + "\\" + file))
+                        if (File.Exists(workingTree + "\\" + file))
                         {
                             string scannedS = "", scannedS2 = "", updatedS = "", updatedS2 = "";
 
                             foreach (string cssfile in files)
                             {
-                                if (!cssfile.Contains(".git"))
+                                if (!cssfile.Substring(workingTree.Length).Contains(".git"))
                                 {
                                     bool ignoreFile = false;
                                     // The match is a substring test on the full path, not a real
@@ -416,7 +416,7 @@ namespace WIVU
                 {
                     Invoke(new Action(() =>
                     {
-                        TimeSpan ts = new TimeSpan(watch.ElapsedTicks);
+                        TimeSpan ts = watch.Elapsed;
                         labelTimer.Text = ts.ToString(@"mm\:ss");
                         labelTimer.Refresh();
                     }));
@@ -459,7 +459,7 @@ namespace WIVU
             {
                 StartInfo =
                 {
-                    WorkingDirectory = selectedPath.Replace(".git", ""),
+                    WorkingDirectory = selectedPath.Substring(0, selectedPath.LastIndexOf(".git")),
                     WindowStyle = ProcessWindowStyle.Hidden,
                     FileName = "cmd.exe",
                     Arguments = "/C git add .",
@@ -500,7 +500,9 @@ namespace WIVU
                     string value = match.Value;
                     foreach (string permutation in permutations)
                     {
-                        if (value.Contains(fileName + "?" + permutation + "="))
+                        // Only double-quoted values are handled. A single-quoted one stays as it
+                        // is, and a file where nothing changed is reported as an error.
+                        if (value.Contains(fileName + "?" + permutation + "=") && match.Groups[1].Value == "\"")
                         {
                             // Splitting on "?V=" and the double quote turns
                             // href="css/site.css?V=4" into ["href=", "css/site.css", "4", ""], so
@@ -522,9 +524,12 @@ namespace WIVU
                             if (importedPath == fileName)
                             {
                                 string oldVersion = version;
-                                // This throws FormatException or OverflowException if the value is
-                                // not a whole number in the Int32 range.
-                                int oldVersionIntValue = Convert.ToInt32(version);
+                                // A value that is not a whole number in the Int32 range, such as
+                                // 1.2, stays as it is, like a single-quoted one.
+                                if (!int.TryParse(version, out int oldVersionIntValue))
+                                {
+                                    continue;
+                                }
                                 oldVersionIntValue++;
                                 version = "" + oldVersionIntValue;
                                 string oldFileContent = fileContent;
@@ -580,7 +585,7 @@ namespace WIVU
 
                 // Both the repository root and its .git folder are accepted. selectedPath always
                 // ends pointing at the .git folder, and callers strip it again.
-                if (!selectedPath.Contains(".git"))
+                if (Path.GetFileName(selectedPath.TrimEnd('\\', '/')) != ".git")
                 {
                     selectedPath = Path.Combine(selectedPath, ".git");
                     if (!Directory.Exists(selectedPath))
@@ -614,7 +619,7 @@ namespace WIVU
             {
                 StartInfo =
                 {
-                    WorkingDirectory = selectedPath.Replace(".git", ""),
+                    WorkingDirectory = selectedPath.Substring(0, selectedPath.LastIndexOf(".git")),
                     WindowStyle = ProcessWindowStyle.Hidden,
                     FileName = "cmd.exe",
                     Arguments = "/C git log --pretty=format:\"%s_<-|--|->_%H\"",
@@ -840,7 +845,7 @@ namespace WIVU
                 if (!isUpdating)
                 {
                     Size formSize = this.Size;
-                    Point screenPoint = new Point(m.LParam.ToInt32());
+                    Point screenPoint = new Point(unchecked((int)m.LParam.ToInt64()));
                     Point clientPoint = this.PointToClient(screenPoint);
                     // The keys are Win32 hit-test codes: 10 left, 11 right, 12 top, 13 top-left,
                     // 14 top-right, 15 bottom, 16 bottom-left, 17 bottom-right. The corners are
@@ -898,6 +903,7 @@ namespace WIVU
                 if (MaterialMessageBox.ShowWithCancel(languageManager.words[48], languageManager.words[15]) != System.Windows.MessageBoxResult.OK)
                 {
                     e.Cancel = true;
+                    return;
                 }
             }
             else

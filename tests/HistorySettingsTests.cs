@@ -66,15 +66,17 @@ namespace WIVU.Tests
         [Fact]
         public void SaveRestartsWithTheSettingsApplied()
         {
-            using (App app = App.Accepted())
+            using (App app = App.Accepted(appData => App.SaveSettings(appData, "True\nTrue\nFalse\nFalse\nFalse\nver\n\nEnglish")))
             {
                 app.Click("^  Settings$");
                 app.Click("^English$");
                 App.XDoTool("key Down Return");
                 app.Click("^Skip summary$");
+                app.Click("^\\?ver=$");
+                App.XDoTool("type s");
                 app.Click("^Save$");
                 app.WaitWindow("^  Iniciar$");
-                Assert.Equal("True\nTrue\nFalse\nFalse\nTrue\nV\n\nPortuguese", CipherManager.Decrypt(File.ReadAllText(Path.Combine(app.Home, "WIVU", "ymJiYKU43H.brk")), "SETTINGS_CIPHER_KEY_PLACEHOLDER"));
+                Assert.Equal("True\nTrue\nFalse\nFalse\nTrue\nsver\n\nPortuguese", CipherManager.Decrypt(File.ReadAllText(Path.Combine(app.Home, "WIVU", "ymJiYKU43H.brk")), "SETTINGS_CIPHER_KEY_PLACEHOLDER"));
             }
         }
 

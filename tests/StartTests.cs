@@ -42,16 +42,37 @@ namespace WIVU.Tests
             }
         }
 
+        private static void TrayExit()
+        {
+            string tray = App.XDoTool("search --class trayer").Split('\n').First(w => App.XDoTool("getwindowgeometry " + w).Contains("100x32"));
+            App.XDoTool("mousemove --window " + tray + " 88 16 click 3");
+            Thread.Sleep(1000);
+            App.XDoTool("key Down Return");
+        }
+
         [Fact]
-        public void TheTrayMenusExitEndsTheProgram()
+        public void TheTrayMenusExitEndsTheProgramAndAsksFirstDuringARewrite()
         {
             using (App app = App.Accepted())
             {
-                string tray = App.XDoTool("search --class trayer").Split('\n').First(w => App.XDoTool("getwindowgeometry " + w).Contains("100x32"));
-                App.XDoTool("mousemove --window " + tray + " 88 16 click 3");
-                Thread.Sleep(1000);
-                App.XDoTool("key Down Return");
+                TrayExit();
                 Assert.True(app.WaitExit());
+            }
+
+            string repository = App.MakeRepository("<link href=\"css/my-site.css?V=4\">\n");
+            using (App app = App.Accepted(appData => App.SaveSettings(appData, "False\nFalse\nTrue\nTrue\nTrue\nV\n\nEnglish")))
+            {
+                app.Click("^  Start$");
+                app.Type(UpdateImportsTests.Select, repository);
+                app.WaitWindow("^Error updating file");
+                TrayExit();
+                app.Key("^Alert!$", "Escape");
+                app.Click("^OK$");
+                for (int i = 0; i < 50 && !File.Exists(Path.Combine(app.Home, "WIVU", "g6iGHW2n2W.brk")); i++)
+                    Thread.Sleep(200);
+                app.Click("^  Exit$");
+                Assert.True(app.WaitExit());
+                Assert.DoesNotContain("Exception", app.Stderr);
             }
         }
 

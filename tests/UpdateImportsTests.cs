@@ -58,17 +58,27 @@ namespace WIVU.Tests
         [Fact]
         public void OnlyTheSavedIdentifierIsRaisedAndIgnoredExtensionsAreLeftAlone()
         {
-            string repository = App.MakeRepository("<link href=\"css/site.css?VER=4\">\n<link href=\"css/site.css?V=4\">\n<script src=\"js/app.js?ver=7\"></script>\n");
+            string repository = App.MakeRepository("<link href=\"css/site.css?VER=4\">\n<link href=\"css/site.css?V=4\">\n<script src=\"js/app.js?ver=7\"></script>\n") + ".github.io";
+            Directory.Move(repository.Replace(".github.io", ""), repository);
             File.WriteAllText(Path.Combine(repository, "notes.log"), "<link href=\"css/site.css?VER=4\">");
+            File.WriteAllText(Path.Combine(repository, "single.html"), "<script src='js/app.js?ver=7'></script>");
+            File.WriteAllText(Path.Combine(repository, "dotted.html"), "<link href=\"css/site.css?ver=1.2\">");
             using (App app = App.Accepted(appData => App.SaveSettings(appData, "False\nFalse\nTrue\nTrue\nFalse\nver\n.log\nEnglish")))
             {
                 app.Click("^  Start$");
                 app.Type(Select, repository);
+                app.WaitWindow("^Error updating file .*/dotted.html.\\.$");
+                app.Key("^Error$", "Return");
+                app.WaitWindow("^Error updating file .*/single.html.\\.$");
+                app.Key("^Error$", "Return");
                 app.Key("^Should WIVU commit\\?$", "Escape");
                 app.WaitWindow("^Upgraded files summary:$");
+                app.WaitWindow("^index.html$");
             }
             Assert.Equal("<link href=\"css/site.css?VER=5\">\n<link href=\"css/site.css?V=4\">\n<script src=\"js/app.js?ver=8\"></script>\n", File.ReadAllText(Path.Combine(repository, "index.html")));
             Assert.Equal("<link href=\"css/site.css?VER=4\">", File.ReadAllText(Path.Combine(repository, "notes.log")));
+            Assert.Equal("<script src='js/app.js?ver=7'></script>", File.ReadAllText(Path.Combine(repository, "single.html")));
+            Assert.Equal("<link href=\"css/site.css?ver=1.2\">", File.ReadAllText(Path.Combine(repository, "dotted.html")));
         }
 
         [Fact]
