@@ -634,6 +634,12 @@ namespace WIVU
             string stdout = process.StandardOutput.ReadToEnd();
             process.WaitForExit();
 
+            // A repository without commits prints no line to split.
+            if (stdout == "")
+            {
+                return null;
+            }
+
             // In this mode the first line is used, which is the newest commit, and no dialog is
             // shown.
             if (settings.SkipCommitSelection)
@@ -982,7 +988,11 @@ namespace WIVU
             {
                 WindowState = FormWindowState.Normal;
                 // Shrinking on restore keeps the normal size from filling the whole screen again.
-                this.Size = this.Size - new Size(100, 100);
+                // A normal size smaller than the screen is kept as it was.
+                if (this.Width >= Screen.FromControl(this).WorkingArea.Width && this.Height >= Screen.FromControl(this).WorkingArea.Height)
+                {
+                    this.Size = this.Size - new Size(100, 100);
+                }
             }
             else if (WindowState == FormWindowState.Normal)
             {

@@ -101,6 +101,13 @@ namespace WIVU.Tests
                 app.WaitWindow("^You must select a valid path.$");
                 app.Key("^Error$", "Return");
 
+                string empty = App.NewHome();
+                App.Run("git", "init -q", empty);
+                app.Click("^  Start$");
+                app.Type(Select, empty);
+                app.WaitWindow("^Couldn't get commit files.$");
+                app.Key("^Error$", "Return");
+
                 app.Click("^  Start$");
                 app.Type(Select, repository);
                 app.Click("^Continue$");
