@@ -43,7 +43,7 @@ namespace WIVU
         private LanguageManager languageManager = new LanguageManager();
         private WindowManager windowManager = new WindowManager();
         private Settings settings = new Settings();
-        private TaskbarManager TaskbarProcess = TaskbarManager.Instance;
+        private TaskbarManager taskbarManager = TaskbarManager.Instance;
         private FormWindowState stateBeforeMinimize;
 
         private System.ComponentModel.IContainer components = null;
@@ -106,7 +106,7 @@ namespace WIVU
         {
             panelProgress.Size = new Size(0, panelProgress.Height);
             panelProgress.Anchor = AnchorStyles.Right | AnchorStyles.Left;
-            TaskbarProcess.SetProgressState(TaskbarProgressBarState.Indeterminate);
+            taskbarManager.SetProgressState(TaskbarProgressBarState.Indeterminate);
             labelScannedFiles.Text = "";
             labelCurrentScan.Text = "";
             labelPerc.Text = "0%";
@@ -114,9 +114,7 @@ namespace WIVU
             upgradedFiles.Clear();
             shouldUpdateTimer = true;
             UpdateTimer();
-            List<string> cmtFiles = new List<string>();
-            List<string> cmtContent = await GetFilesAsync();
-            cmtFiles = cmtContent;
+            List<string> commitFiles = await GetFilesAsync();
 
             Cursor = Cursors.WaitCursor;
             pictureBoxSearching.Visible = true;
@@ -125,7 +123,7 @@ namespace WIVU
             {
                 Thread.CurrentThread.IsBackground = true;
 
-                if (cmtFiles != null && cmtFiles.Count() != 0)
+                if (commitFiles != null && commitFiles.Count != 0)
                 {
                     // selectedPath ends in the .git folder. The path before it is the working tree
                     // with a trailing separator.
@@ -136,7 +134,7 @@ namespace WIVU
                     // Any path inside the working tree containing ".git" is skipped, both here and
                     // in the scan below. This keeps the repository metadata, and any other name
                     // holding that substring, out of the count and out of the rewrite.
-                    for (int idx = 0; idx < files.Count(); idx++)
+                    for (int idx = 0; idx < files.Length; idx++)
                     {
                         if (!files[idx].Substring(workingTree.Length).Contains(".git"))
                         {
@@ -149,21 +147,19 @@ namespace WIVU
                     // Every file scanned, for every commit file, adds 1/N to barValue. After all N
                     // commit files, barValue equals fileCount. Example: 2 commit files and 50
                     // files on disk give 0.5 per step, and 2 × 50 × 0.5 = 50, which is 100%.
-                    float fileIncrement = 1f / cmtFiles.Count();
+                    float fileIncrement = 1f / commitFiles.Count;
                     // This gives pixels per percent, so the green panel's width follows the
                     // percentage.
-                    float barMultiplier = panelBar.Width / (float)100;
+                    float barMultiplier = panelBar.Width / 100f;
                     string updatedMessage = "";
 
                     isUpdatingFiles = true;
 
                     // Git prints paths with forward slashes, so they are changed to backslashes to
                     // build Windows paths. Stray newlines are removed from each entry.
-                    foreach (string x in cmtFiles)
+                    foreach (string commitFile in commitFiles)
                     {
-                        string file = x;
-                        file = file.Replace("/", "\\");
-                        file = file.Replace("\n", "");
+                        string file = commitFile.Replace("/", "\\").Replace("\n", "");
 
                         // Commit entries that no longer exist on disk, such as deleted files, are
                         // skipped entirely. They add nothing to the progress bar.
@@ -171,9 +167,9 @@ namespace WIVU
                         {
                             string scannedS = "", scannedS2 = "", updatedS = "", updatedS2 = "";
 
-                            foreach (string cssfile in files)
+                            foreach (string scannedFile in files)
                             {
-                                if (!cssfile.Substring(workingTree.Length).Contains(".git"))
+                                if (!scannedFile.Substring(workingTree.Length).Contains(".git"))
                                 {
                                     bool ignoreFile = false;
                                     // The match is a substring test on the full path, not a real
@@ -183,7 +179,7 @@ namespace WIVU
                                     {
                                         for (int idx = 0; idx < settings.IgnoredExtensions.Length; idx++)
                                         {
-                                            if (cssfile.Contains(settings.IgnoredExtensions[idx]))
+                                            if (scannedFile.Contains(settings.IgnoredExtensions[idx]))
                                             {
                                                 ignoreFile = true;
                                             }
@@ -196,11 +192,11 @@ namespace WIVU
                                         // must go through Invoke for every label and panel change.
                                         Invoke(new Action(() =>
                                         {
-                                            labelCurrentScan.Text = cssfile;
+                                            labelCurrentScan.Text = scannedFile;
                                             labelCurrentScan.Refresh();
                                         }));
 
-                                        fileContent = File.ReadAllText(cssfile);
+                                        fileContent = File.ReadAllText(scannedFile);
 
                                         string originalFileContent = fileContent;
                                         string fileName = file.Substring(file.LastIndexOf("\\") + 1);
@@ -218,11 +214,11 @@ namespace WIVU
 
                                             // The file is written back whenever the quick check
                                             // passed, even if no reference changed.
-                                            File.WriteAllText(cssfile, fileContent);
+                                            File.WriteAllText(scannedFile, fileContent);
 
-                                            if (!upgradedFiles.Contains(cssfile))
+                                            if (!upgradedFiles.Contains(scannedFile))
                                             {
-                                                upgradedFiles.Add(cssfile);
+                                                upgradedFiles.Add(scannedFile);
                                             }
 
                                             // If the quick check found a reference but nothing
@@ -232,10 +228,10 @@ namespace WIVU
                                             // for that file.
                                             if (originalFileContent == fileContent)
                                             {
-                                                TaskbarProcess.SetProgressState(TaskbarProgressBarState.Error);
+                                                taskbarManager.SetProgressState(TaskbarProgressBarState.Error);
                                                 Invoke(new Action(() =>
                                                 {
-                                                    MaterialMessageBox.ShowError("Error updating file \"" + cssfile + "\".");
+                                                    MaterialMessageBox.ShowError("Error updating file \"" + scannedFile + "\".");
                                                 }));
                                             }
                                         }
@@ -299,7 +295,7 @@ namespace WIVU
                                     {
                                         labelPerc.Text = Convert.ToInt32(Math.Floor(percentage)) + "%";
                                         panelProgress.Size = new Size(Convert.ToInt32(Math.Floor(percentage * barMultiplier)), panelProgress.Height);
-                                        TaskbarProcess.SetProgressValue(Convert.ToInt32(percentage), 100);
+                                        taskbarManager.SetProgressValue(Convert.ToInt32(percentage), 100);
                                         labelScannedFiles.Text = Convert.ToInt32(Math.Floor(barValue)) + " / " + fileCount + languageManager.words[3] + scannedS + languageManager.words[4] + scannedS2 + "." + updatedMessage;
                                         labelScannedFiles.Refresh();
                                         labelPerc.Refresh();
@@ -319,18 +315,18 @@ namespace WIVU
                         notifyIcon1.ShowBalloonTip(1000, languageManager.words[5], languageManager.words[6] + updatedMessage, ToolTipIcon.Info);
                     }
 
-                    TaskbarProcess.SetProgressValue(100, 100);
+                    taskbarManager.SetProgressValue(100, 100);
 
                     // The Paused state stays until the commit prompt is closed. That prompt resets
                     // it to NoProgress.
                     if (updatedFilesCount > 0)
                     {
-                        TaskbarProcess.SetProgressState(TaskbarProgressBarState.Paused);
+                        taskbarManager.SetProgressState(TaskbarProgressBarState.Paused);
                         ShowCommitMessage();
                     }
                     else
                     {
-                        TaskbarProcess.SetProgressState(TaskbarProgressBarState.NoProgress);
+                        taskbarManager.SetProgressState(TaskbarProgressBarState.NoProgress);
                     }
 
                     Invoke(new Action(() =>
@@ -353,7 +349,7 @@ namespace WIVU
                     {
                         if (shouldShowMessage)
                         {
-                            TaskbarProcess.SetProgressState(TaskbarProgressBarState.Error);
+                            taskbarManager.SetProgressState(TaskbarProgressBarState.Error);
                             Invoke(new Action(() =>
                             {
                                 MaterialMessageBox.ShowError(languageManager.words[9]);
@@ -416,8 +412,7 @@ namespace WIVU
                 {
                     Invoke(new Action(() =>
                     {
-                        TimeSpan ts = watch.Elapsed;
-                        labelTimer.Text = ts.ToString(@"mm\:ss");
+                        labelTimer.Text = watch.Elapsed.ToString(@"mm\:ss");
                         labelTimer.Refresh();
                     }));
                 }
@@ -443,7 +438,7 @@ namespace WIVU
                     }
                 }));
 
-                TaskbarProcess.SetProgressState(TaskbarProgressBarState.NoProgress);
+                taskbarManager.SetProgressState(TaskbarProgressBarState.NoProgress);
 
             }).Start();
         }
@@ -513,25 +508,22 @@ namespace WIVU
                             // index 1 is the path as written in the attribute.
                             string importedPath = value.Split(new[] { "=\"", "?" + permutation + "=" }, StringSplitOptions.None)[1];
 
-                            string importedFile = importedPath;
                             // The path goes into a pattern below, so dots and other regex
                             // characters must be escaped to match literally.
-                            importedFile = Regex.Escape(importedFile);
+                            string importedFile = Regex.Escape(importedPath);
 
                             // Only the last segment is compared. References to a file of the same
                             // name in another folder therefore count as a match as well.
                             importedPath = importedPath.Substring(importedPath.LastIndexOf("/") + 1);
                             if (importedPath == fileName)
                             {
-                                string oldVersion = version;
                                 // A value that is not a whole number in the Int32 range, such as
                                 // 1.2, stays as it is, like a single-quoted one.
-                                if (!int.TryParse(version, out int oldVersionIntValue))
+                                if (!int.TryParse(version, out int versionNumber))
                                 {
                                     continue;
                                 }
-                                oldVersionIntValue++;
-                                version = "" + oldVersionIntValue;
+                                versionNumber++;
                                 string oldFileContent = fileContent;
 
                                 string fullImportedPath = value.Split(new[] { "=\"", "?" + permutation + "=" }, StringSplitOptions.None)[1];
@@ -539,7 +531,7 @@ namespace WIVU
                                 // key as they appear in this match. The 10 s timeout throws
                                 // RegexMatchTimeoutException instead of hanging on very large
                                 // files.
-                                fileContent = Regex.Replace(fileContent, srcHref + @"=""" + importedFile + @"\?" + permutation + @"=" + oldVersion, m => srcHref + @"=""" + fullImportedPath + "?" + permutation + "=" + oldVersionIntValue, RegexOptions.IgnoreCase, TimeSpan.FromSeconds(10));
+                                fileContent = Regex.Replace(fileContent, srcHref + @"=""" + importedFile + @"\?" + permutation + @"=" + version, m => srcHref + @"=""" + fullImportedPath + "?" + permutation + "=" + versionNumber, RegexOptions.IgnoreCase, TimeSpan.FromSeconds(10));
 
                                 if (fileContent != oldFileContent)
                                 {
