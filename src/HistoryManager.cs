@@ -56,20 +56,20 @@ namespace WIVU
             if (File.Exists(appDataPath + "g6iGHW2n2W.brk"))
             {
                 // Abre e cria lista com os arquivos com os arquivos cadastrados no sistema
-                var fileIsReal = CipherManager.Decrypt(File.ReadAllText(appDataPath + "g6iGHW2n2W.brk"), "HISTORY_KEY_PLACEHOLDER");
-                List<string> realFiles = fileIsReal.Split(new string[] { "_<--->_" }, StringSplitOptions.None).ToList();
+                var historyIndex = CipherManager.Decrypt(File.ReadAllText(appDataPath + "g6iGHW2n2W.brk"), "HISTORY_KEY_PLACEHOLDER");
+                List<string> realFiles = historyIndex.Split(new string[] { "_<--->_" }, StringSplitOptions.None).ToList();
                 // Drops the empty entry left by the trailing separator.
                 Util.RemoveNullAndEmpty(realFiles);
 
                 // Pega os nomes dos arquivos com extensão ".brk" na pasta de histórico
-                List<string> loademFiles = Directory.GetFiles(historyPath, "*.brk", SearchOption.TopDirectoryOnly).ToList();
-                Util.RemoveNullAndEmpty(loademFiles);
+                List<string> loadedFiles = Directory.GetFiles(historyPath, "*.brk", SearchOption.TopDirectoryOnly).ToList();
+                Util.RemoveNullAndEmpty(loadedFiles);
 
-                if (loademFiles.Count > 0)
+                if (loadedFiles.Count > 0)
                 {
                     // Only .brk files named in the index are read, and the rest of the folder is
                     // skipped. The output follows the order of Directory.GetFiles, not the index.
-                    foreach (string file in loademFiles)
+                    foreach (string file in loadedFiles)
                     {
                         // Obtém o nome do arquivo
                         string nameFile = Path.GetFileName(file);

@@ -101,7 +101,7 @@ namespace WIVU
 
             // Limpa os arquivos que haviam
             while (panelHistory.Controls.Count > 0)
-                (panelHistory.Controls[0]).Dispose();
+                panelHistory.Controls[0].Dispose();
 
             // Exibe o painel daqueles arquivos
             panelHistory.Visible = true;
@@ -173,7 +173,7 @@ namespace WIVU
 
                 // This is the index of the next file label. The commit title, the commit and the
                 // files title fill 0 to 2, so the first file label is at 3.
-                int index2 = labelList.Count;
+                int fileLabelIndex = labelList.Count;
 
                 // File labels stand 30 apart below the files title at 90, so the third file sits
                 // at 200.
@@ -195,12 +195,12 @@ namespace WIVU
                     ));
 
                     // Adiciona o tooltip para a label
-                    toolTip1.SetToolTip(labelList[index2], file);
+                    toolTip1.SetToolTip(labelList[fileLabelIndex], file);
 
                     // Adiciona evento para a label
-                    labelList[index2].MouseUp += new MouseEventHandler(file_MouseUp);
+                    labelList[fileLabelIndex].MouseUp += new MouseEventHandler(file_MouseUp);
 
-                    index2++;
+                    fileLabelIndex++;
                     position += 30;
                 }
 

@@ -556,6 +556,8 @@ namespace WIVU
 
         }
 
+        #endregion
+
         public void ReadSettings()
         {
             if (System.IO.File.Exists(appDataPath + "ymJiYKU43H.brk"))
@@ -653,10 +655,9 @@ namespace WIVU
 
             string mask = maskedTextBox1.Text.Replace("?", "").Replace("=", "").Replace(" ", "");
 
-            CheckedListBox.CheckedItemCollection checkedItem = ignoredFileExtensions.CheckedItems;
             String[] ignoredExtensions = new string[110];
             int i = 0;
-            foreach (object itemChecked in checkedItem)
+            foreach (object itemChecked in ignoredFileExtensions.CheckedItems)
             {
                 ignoredExtensions[i] = itemChecked.ToString();
                 i++;
@@ -690,8 +691,6 @@ namespace WIVU
             label3.Text = languageManager.words[38];
             toolTip1.SetToolTip(label3, languageManager.words[60]);
         }
-
-        #endregion
 
         private void buttonSaveSettings_MouseUp(object sender, MouseEventArgs e)
         {
