@@ -87,8 +87,8 @@ namespace WIVU
         /// </summary>
         public WIVU()
         {
-            System.IO.Directory.CreateDirectory(appDataPath);
-            System.IO.Directory.CreateDirectory(appDataPath + "9S9E1EG74L\\");
+            Directory.CreateDirectory(appDataPath);
+            Directory.CreateDirectory(appDataPath + "9S9E1EG74L\\");
             LicenseManager licenseManager = new LicenseManager();
             licenseManager.CheckLicenses();
             languageManager.SetWords();
