@@ -194,7 +194,10 @@ namespace WIVU.Tests
         }
 
         /// <summary>
-        /// Ends this run and the runs that Application.Restart started from it.
+        /// Ends this run and the runs that Application.Restart started from it. The Process is
+        /// not disposed: under Mono, closing its pipes while a restarted run still holds them
+        /// lets the pending read take the next file opened under that number, and File.Copy
+        /// of that file then never returns.
         /// </summary>
         public void Dispose()
         {
@@ -207,7 +210,6 @@ namespace WIVU.Tests
                 }
                 catch (Exception) { }
             }
-            process.Dispose();
         }
     }
 }
